@@ -92,6 +92,7 @@ namespace UnityEngine.SceneManagement
         {
             next = null;
             objects.Clear();
+            started.Clear();
             sceneName = name;
             builder(name);
         }
