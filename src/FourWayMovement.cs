@@ -6,8 +6,6 @@ public class FourWayMovement : MonoBehaviour
     public float speed = 1;  // Change variable to determine how fast the player will be
     void Update()
     {
-        Vector3 position = this.transform.position; // Tranforms position to change coordinates
-
      /* This section allows the player to transform here and there horizontally and vertically */
         float x = Input.GetAxis("Horizontal") * speed;
         float y = Input.GetAxis("Vertical") * speed;
